@@ -226,6 +226,7 @@ namespace GalbeNia
             // 
             this.Name = "EvneliaRibbonOutlookMailRead2010";
             this.RibbonType = "Microsoft.Outlook.Mail.Read";
+            this.Load += new Microsoft.Office.Tools.Ribbon.RibbonUIEventHandler(this.EvneliaRibbonOutlookMailRead_Load);
             this.Tabs.Add(this.tab1);
             this.tab1.ResumeLayout(false);
             this.tab1.PerformLayout();

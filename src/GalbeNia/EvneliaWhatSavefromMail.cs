@@ -113,6 +113,7 @@ namespace GalbeNia
                 this.textBoxSender.Text = "[" + odesilatel + "]";
             }
             this.textBoxSubject.Text = omail.Subject;
+            this.buttonBezPriloh.Text = "Neukládat přílohy";
             int index = 1;
             foreach (Outlook.Attachment priloha in omail.Attachments)
             {
@@ -291,14 +292,14 @@ namespace GalbeNia
                 }
             }
             this.checkBoxBody.Checked = savebody;
-            // When attachments are not saved, the toggle handler is called; it clears all choices
-            // only while the button reads "Neukládat". When small attachments are not ignored, the
-            // handler that drops every attachment under 10000 bytes is called.
+            // When attachments are not saved, the toggle handler clears all choices; ApplyMail has
+            // reset its button to "Neukládat". When small attachments are ignored, the handler that
+            // drops every attachment under 10000 bytes is called.
             if (!saveattach)
             {
                 this.buttonBezPriloh_Click(null, null);
             }
-            else if (!ignoresmallattach)
+            else if (ignoresmallattach)
             {
                 this.buttonIgnoreSmallAttachments_Click(null, null);
             }

@@ -160,6 +160,14 @@ namespace GalbeNia
                     "zprávu nelze uložit. Kontaktujte prosím firmu Vzorová firma, s.r.o. (obchod@vzorova-firma.example).");
                 return;
             }
+            ZpracujSlozku();
+        }
+
+        /// <summary>
+        /// Zpracuje zprávy vybrané složky; volá se až po kontrolách tlačítka Zpracuj složku
+        /// </summary>
+        internal void ZpracujSlozku()
+        {
             if (string.IsNullOrEmpty(textBoxFolderforWork.Text))
             {
                 MessageBox.Show(@"Vyberte složku ke zpracování!",
@@ -280,8 +288,6 @@ select iadresakey as ialiaskey,'adresa' as calias,'F' as ctyp,adresa.cemailupom,
                   dr["ialiaskey"] = ztab.Rows[0]["iAliasKey"];
                   dr["calias"] = "adresa";
                   dr["ccis_udalostiTypID"] = evneliaComboBoxTypUdalosti.Value;               
-                  evneliaWhatSavefromMail.SetWhatPartofMailSave(comboBoxTypMailu.SelectedItem as PVSaveasMailu,checkBoxBody.Checked,
-                      checkBoxSaveAttach.Checked,checkBoxSaveAttach.Checked);
                       if (SaveOneUdalost(mail, dr))
                       {
                           mail.Move(folderforBackup);
@@ -301,6 +307,8 @@ select iadresakey as ialiaskey,'adresa' as calias,'F' as ctyp,adresa.cemailupom,
         private bool SaveOneUdalost(Outlook.MailItem omail, DataRow dr)
         {
             evneliaWhatSavefromMail.ApplyMail(omail);  
+            evneliaWhatSavefromMail.SetWhatPartofMailSave(comboBoxTypMailu.SelectedItem as PVSaveasMailu,checkBoxBody.Checked,
+                !checkBoxSaveAttach.Checked,checkBoxIgnoreSmallAttach.Checked);
             if (string.IsNullOrEmpty(this.dr["cnazevudid"].ToString()))
             { return false; }
             if (this.dr["ccis_udalostiTypID"] == System.DBNull.Value) { return false; }

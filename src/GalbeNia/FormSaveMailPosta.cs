@@ -1,0 +1,53 @@
+using System.Data;
+using System.Windows.Forms;
+using FenleVik;
+using Outlook = Microsoft.Office.Interop.Outlook;
+
+namespace GalbeNia
+{
+    /// <summary>
+    /// Uložení jednoho e-mailu do Evidence pošty
+    /// </summary>
+    public partial class FormSaveMailPosta : FormSaveMail
+    {
+        private DataRow dr;
+
+        public FormSaveMailPosta(Outlook.MailItem mail)
+        {
+            if (!Pripoj(mail))
+            {
+                return;
+            }
+            dr = NovyRadek("posta");
+            dr["tdatum"] = isOdeslany ? mail.SentOn : mail.ReceivedTime;
+            dr["cnazev"] = EvneliaWhatSavefromMail.GetNazevUDID(mail, isOdeslany);
+            InitializeComponent();
+            ZobrazMail();
+        }
+
+        /// <summary>
+        /// Zapíše záznam pošty s vybranými částmi e-mailu jako přílohami
+        /// </summary>
+        protected internal override bool SaveMail()
+        {
+            ZapisVazby(Controls);
+            int ipostakey = PVStatic.SqlConnector.GetKeyForTableName("posta");
+            dr["ipostakey"] = ipostakey;
+            dr["lodeslana"] = isOdeslany ? 1 : 0;
+            dr["cmail"] = isOdeslany ? evneliaWhatSavefromMail.ReceiversasSMTP : whoisChoice.Mail;
+            dr["cdmid"] = evneliaWhatSavefromMail.GetIDzeZFOSouboru();
+            dr["czkratka"] = whoisChoice.Zkratka;
+            dr["codberkid"] = whoisChoice.Odberkid;
+            dr["ckontaktid"] = whoisChoice.Kontaktid;
+            dr["iuzivatelid"] = PVStatic.SqlConnector.UzivatelID;
+            if (PVStatic.SqlConnector.InsertRow("posta", dr, PVConnectorLib.TypeofArchive.ItemOrItalk) <= 0)
+            {
+                MessageBox.Show(@"Nepodařilo se uložit zprávu do Evidence pošty", Globals.ThisAddIn.Kelconnector.NazevAplikace,
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            UlozPrilohy(ipostakey, "posta");
+            return true;
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Microsoft.Office.Core
+{
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Embedded interop view of the accessible dispatch interface of command bar objects; no member is
+    /// called.
+    /// </summary>
+    [ComImport, TypeIdentifier, Guid("000C0301-0000-0000-C000-000000000046")]
+    public interface _IMsoOleAccDispObj : IAccessible
+    {
+    }
+}

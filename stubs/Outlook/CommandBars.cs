@@ -84,7 +84,7 @@ namespace Microsoft.Office.Interop.Outlook
 
     public class OfficeControls : OfficeObject, IEnumerable
     {
-        internal readonly List<OfficeControl> List = new List<OfficeControl>();
+        public readonly List<OfficeControl> List = new List<OfficeControl>();
 
         /// <summary>Type 10 is a popup, anything else a button; Before is a 1-based position.</summary>
         public OfficeControl Add(object Type, object Id, object Parameter, object Before, object Temporary)

@@ -209,7 +209,12 @@ internal static class Host
                     dialogy.TryGetValue(form.GetType(), out obsluha);
                 }
                 bool zprava = form.GetType().Name == "MessageBoxForm";
-                if ((zprava || obsluha != null) && form.IsHandleCreated && form.Visible && vyrizene.Add(form))
+                bool nova;
+                lock (vyrizene)
+                {
+                    nova = (zprava || obsluha != null) && form.IsHandleCreated && form.Visible && vyrizene.Add(form);
+                }
+                if (nova)
                 {
                     form.BeginInvoke((MethodInvoker)delegate
                     {

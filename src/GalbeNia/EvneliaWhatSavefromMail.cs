@@ -121,11 +121,11 @@ namespace GalbeNia
                 this.listattachs.Add(choice);
                 index++;
             }
-            this.dataGridViewAttachments.DataSource = this.listattachs;
             this.ColumnIsSave.DataPropertyName = "IsChoice";
             this.ColumnIndex.DataPropertyName = "AttachmentIndex";
             this.ColumnNameAttachment.DataPropertyName = "NazevPrilohy";
             this.ColumnFileSize.DataPropertyName = "FileSize";
+            this.dataGridViewAttachments.DataSource = this.listattachs;
             // This parameter turns on the writes to attachmn that SaveToAttachMN makes.
             this.lAttachMN = PVStatic.Aplikace.Parameter.GetParameterBool("lAttachMN", "XX");
         }

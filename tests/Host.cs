@@ -34,6 +34,7 @@ internal static class Host
 
     static Host()
     {
+        System.Windows.Forms.Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
         if (Directory.Exists(Root))
         {
             Directory.Delete(Root, true);

@@ -39,7 +39,7 @@ public class WhatSaveTests
         Assert.Equal(new[] { "e-mail.MSG", "velky.bin" }, soubory.Select(Path.GetFileName));
         Assert.Equal(Host.Obsah("velky.bin", 20000), File.ReadAllBytes(soubory[1]));
         co.EraseFile(soubory);
-        Assert.False(soubory.Any(File.Exists));
+        Assert.DoesNotContain(soubory, File.Exists);
     }
 
     [Fact]

@@ -13,7 +13,7 @@ psql -lqt -d postgres | cut -d'|' -f1 | grep -qw evneliasql || createdb evnelias
 psql -q -v ON_ERROR_STOP=1 -d evneliasql -f stubs/PVConnectorLib/schema.sql
 case "$1" in
 test)
-    xvfb-run -a dotnet test tests/Tests.csproj ;;
+    timeout 1800 xvfb-run -a dotnet test tests/Tests.csproj ;;
 start)
     psql -q -v ON_ERROR_STOP=1 -v user="$user" -d evneliasql -f example/data.sql
     dotnet build example/Example.csproj -o example/bin/out

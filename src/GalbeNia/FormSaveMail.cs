@@ -51,12 +51,10 @@ namespace GalbeNia
         }
 
         /// <summary>
-        /// Naváže prvky na DataSetForm, vyhledá odesílatele nebo příjemce a nabídne části e-mailu k uložení.
-        /// Volá se po InitializeComponent odvozeného formuláře a před naplněním jeho číselníků.
+        /// Vyhledá odesílatele nebo příjemce a nabídne části e-mailu k uložení
         /// </summary>
         protected void ZobrazMail()
         {
-            BindingContext = new BindingContext();
             tabPageWhois.Text = isOdeslany ? "Příjemce" : "Odesílatel";
             whoisChoice.Whoisbymail(mail, isOdeslany);
             evneliaWhatSavefromMail.ApplyMail(mail);

@@ -74,7 +74,7 @@ public class WhoisTests
         AddressEntry kontakt = new AddressEntry
         {
             AddressEntryUserType = OlAddressEntryUserType.olOutlookContactAddressEntry,
-            Contact = new ContactItem { Email1Address = "a@x.example", Email3Address = "c@x.example" }
+            Contact = new ContactItem { Email1Address = "a@x.example", Email2Address = "b@x.example", Email3Address = "c@x.example" }
         };
         AddressEntry seznam = new AddressEntry
         {
@@ -91,7 +91,7 @@ public class WhoisTests
             AddressEntryUserType = OlAddressEntryUserType.olExchangeDistributionListAddressEntry,
             Members = new AddressEntries(uzivatel, new ExchangeUser { PrimarySmtpAddress = "f@x.example" })
         };
-        Assert.Equal("a@x.example;c@x.example;d@x.example", WhoisChoice.TranslatetoSMTP(seznam));
+        Assert.Equal("a@x.example;b@x.example;c@x.example;d@x.example", WhoisChoice.TranslatetoSMTP(seznam));
         Assert.Equal("e@x.example", WhoisChoice.TranslatetoSMTP(uzivatel));
         Assert.Equal("e@x.example;f@x.example;", WhoisChoice.TranslatetoSMTP(exchange));
     }
@@ -101,7 +101,7 @@ public class WhoisTests
     {
         MailItem mail = Host.Mail("Doručená pošta", "Jan <jan@x.example>", Host.User, "Od");
         Assert.Equal("jan@x.example", WhoisChoice.TranslateSenderEmailtoSMTP(mail));
-        mail.Sender = new ExchangeUser { Name = "/O=FIRMA/OU=FIRST ADMINISTRATIVE GROUP/CN=RECIPIENTS/CN=JAN", Address = "/O=FIRMA/CN=JAN" };
+        mail.Sender = new ExchangeUser { Name = "/O=FIRMA/OU=FIRST ADMINISTRATIVE GROUP/CN=RECIPIENTS/CN=JAN", Address = "/O=FIRMA/OU=EXCHANGE/CN=JAN" };
         Assert.Equal("/O=FIRMA/CN=JAN", WhoisChoice.TranslateSenderEmailtoSMTP(mail));
         mail.Sender = null;
         Assert.Equal("", WhoisChoice.TranslateSenderEmailtoSMTP(mail));

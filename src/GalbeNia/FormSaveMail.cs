@@ -123,6 +123,21 @@ namespace GalbeNia
         }
 
         /// <summary>
+        /// Vloží řádek z DataSetForm a k němu vybrané části e-mailu jako přílohy; když se řádek vložit
+        /// nepodaří, ohlásí chybu a vrátí false
+        /// </summary>
+        protected bool UlozRadek(DataRow dr, int klic, string chyba)
+        {
+            if (PVStatic.SqlConnector.InsertRow(dr.Table.TableName, dr, PVConnectorLib.TypeofArchive.ItemOrItalk) <= 0)
+            {
+                MessageBox.Show(chyba, Globals.ThisAddIn.Kelconnector.NazevAplikace, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            UlozPrilohy(klic, dr.Table.TableName);
+            return true;
+        }
+
+        /// <summary>
         /// Uloží e-mail; volá se až po kontrolách WhoisChoice.CanSave
         /// </summary>
         protected internal virtual bool SaveMail()

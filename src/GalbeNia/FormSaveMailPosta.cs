@@ -1,5 +1,4 @@
 using System.Data;
-using System.Windows.Forms;
 using FenleVik;
 using Outlook = Microsoft.Office.Interop.Outlook;
 
@@ -40,14 +39,7 @@ namespace GalbeNia
             dr["codberkid"] = whoisChoice.Odberkid;
             dr["ckontaktid"] = whoisChoice.Kontaktid;
             dr["iuzivatelid"] = PVStatic.SqlConnector.UzivatelID;
-            if (PVStatic.SqlConnector.InsertRow("posta", dr, PVConnectorLib.TypeofArchive.ItemOrItalk) <= 0)
-            {
-                MessageBox.Show(@"Nepodařilo se uložit zprávu do Evidence pošty", Globals.ThisAddIn.Kelconnector.NazevAplikace,
-                    MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return false;
-            }
-            UlozPrilohy(ipostakey, "posta");
-            return true;
+            return UlozRadek(dr, ipostakey, @"Nepodařilo se uložit zprávu do Evidence pošty");
         }
     }
 }

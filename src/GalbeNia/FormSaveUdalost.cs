@@ -53,14 +53,7 @@ namespace GalbeNia
             dr["codkaz"] = whoisChoice.Zkratka;
             dr["ialiaskey"] = KlicAdresy();
             dr["calias"] = "adresa";
-            if (PVStatic.SqlConnector.InsertRow("cis_udalosti", dr, PVConnectorLib.TypeofArchive.ItemOrItalk) <= 0)
-            {
-                MessageBox.Show(@"Nepodařilo se uložit zprávu jako událost", Globals.ThisAddIn.Kelconnector.NazevAplikace,
-                    MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return false;
-            }
-            UlozPrilohy(masterIcis_udalostikey, "cis_udalosti");
-            return true;
+            return UlozRadek(dr, masterIcis_udalostikey, @"Nepodařilo se uložit zprávu jako událost");
         }
 
         private void evneliaComboTextPopis_SelectedIndexChanged(object sender, EventArgs e)

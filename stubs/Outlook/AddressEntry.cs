@@ -2,8 +2,6 @@
 // AddressEntries, ExchangeUser, ExchangeDistributionList, ContactItem): plain settable objects, so a
 // test can build every kind of entry.
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Text;
 
 namespace Microsoft.Office.Interop.Outlook
@@ -73,20 +71,10 @@ namespace Microsoft.Office.Interop.Outlook
         }
     }
 
-    public class AddressEntries : IEnumerable
+    public class AddressEntries : OutlookCollection<AddressEntry>
     {
-        private readonly List<AddressEntry> list;
-
-        public AddressEntries(params AddressEntry[] entries)
+        public AddressEntries(params AddressEntry[] entries) : base(entries)
         {
-            list = new List<AddressEntry>(entries);
-        }
-
-        public int Count { get { return list.Count; } }
-
-        public IEnumerator GetEnumerator()
-        {
-            return list.GetEnumerator();
         }
     }
 

@@ -2,7 +2,6 @@
 // (Microsoft.Office.Interop.Outlook). The mailbox is a directory on disk: its name is the store's
 // name and the mailbox user's SMTP address.
 using System;
-using System.Collections.Generic;
 using System.IO;
 
 namespace Microsoft.Office.Interop.Outlook
@@ -59,13 +58,11 @@ namespace Microsoft.Office.Interop.Outlook
         }
     }
 
-    public class Explorers
+    public class Explorers : OutlookCollection<Explorer>
     {
-        private readonly List<Explorer> list = new List<Explorer>();
-
-        public int Count { get { return list.Count; } }
-
-        public Explorer this[object Index] { get { return list[Convert.ToInt32(Index) - 1]; } }
+        internal Explorers() : base(new Explorer[0])
+        {
+        }
 
         public Explorer Add(object Folder, object DisplayMode)
         {
@@ -85,13 +82,11 @@ namespace Microsoft.Office.Interop.Outlook
         public object CommandBars { get { return commandBars.Proxy; } }
     }
 
-    public class Inspectors
+    public class Inspectors : OutlookCollection<Inspector>
     {
-        private readonly List<Inspector> list = new List<Inspector>();
-
-        public int Count { get { return list.Count; } }
-
-        public Inspector this[object Index] { get { return list[Convert.ToInt32(Index) - 1]; } }
+        internal Inspectors() : base(new Inspector[0])
+        {
+        }
 
         public Inspector Add(object Item)
         {

@@ -1,7 +1,6 @@
 // Stand-in for Outlook's folders (Microsoft.Office.Interop.Outlook MAPIFolder, Folder, Folders,
 // Items): each folder is a directory, its sub-directories are its folders, its *.eml files its mails.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -52,43 +51,23 @@ namespace Microsoft.Office.Interop.Outlook
         }
     }
 
-    public class Folders : IEnumerable
+    public class Folders : OutlookCollection<Folder>
     {
-        private readonly List<Folder> list;
-
-        internal Folders(IEnumerable<Folder> folders)
+        internal Folders(IEnumerable<Folder> folders) : base(folders)
         {
-            list = folders.ToList();
         }
-
-        public int Count { get { return list.Count; } }
 
         /// <summary>By 1-based position or by name (null when there is no such folder).</summary>
-        public Folder this[object Index]
+        public new Folder this[object Index]
         {
-            get { return Index is string ? list.Find(f => f.Name == (string)Index) : list[Convert.ToInt32(Index) - 1]; }
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return list.GetEnumerator();
+            get { return Index is string ? list.Find(f => f.Name == (string)Index) : base[Index]; }
         }
     }
 
-    public class Items : IEnumerable
+    public class Items : OutlookCollection<MailItem>
     {
-        private readonly List<MailItem> list;
-
-        internal Items(IEnumerable<MailItem> items)
+        internal Items(IEnumerable<MailItem> items) : base(items)
         {
-            list = items.ToList();
-        }
-
-        public int Count { get { return list.Count; } }
-
-        public IEnumerator GetEnumerator()
-        {
-            return list.GetEnumerator();
         }
     }
 }

@@ -1,7 +1,6 @@
 // Stand-in for Outlook's MailItem with its Recipients, Attachments and PropertyAccessor
 // (Microsoft.Office.Interop.Outlook): one mail is one .eml file, read with MimeKit.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -124,20 +123,10 @@ namespace Microsoft.Office.Interop.Outlook
         }
     }
 
-    public class Recipients : IEnumerable
+    public class Recipients : OutlookCollection<Recipient>
     {
-        private readonly List<Recipient> list;
-
-        internal Recipients(IEnumerable<Recipient> recipients)
+        internal Recipients(IEnumerable<Recipient> recipients) : base(recipients)
         {
-            list = recipients.ToList();
-        }
-
-        public int Count { get { return list.Count; } }
-
-        public IEnumerator GetEnumerator()
-        {
-            return list.GetEnumerator();
         }
     }
 
@@ -155,22 +144,10 @@ namespace Microsoft.Office.Interop.Outlook
         public AddressEntry AddressEntry { get; }
     }
 
-    public class Attachments : IEnumerable
+    public class Attachments : OutlookCollection<Attachment>
     {
-        private readonly List<Attachment> list;
-
-        internal Attachments(IEnumerable<Attachment> attachments)
+        internal Attachments(IEnumerable<Attachment> attachments) : base(attachments)
         {
-            list = attachments.ToList();
-        }
-
-        public int Count { get { return list.Count; } }
-
-        public Attachment this[object Index] { get { return list[Convert.ToInt32(Index) - 1]; } }
-
-        public IEnumerator GetEnumerator()
-        {
-            return list.GetEnumerator();
         }
     }
 

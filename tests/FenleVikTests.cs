@@ -41,6 +41,9 @@ public class FenleVikTests
         Assert.Equal("ODESL", combo.Value);
         combo.DataBindings[0].WriteValue();
         Assert.Equal("ODESL", form.DataSetForm.Tables["t"].Rows[0]["typ"]);
+        combo.PopulatefromSQL("neni", "ckod,cnazev", "ckod", "cnazev");
+        Assert.Null(combo.DataCiselnik);
+        Assert.Empty(combo.Items);
     }
 
     [Fact]

@@ -169,8 +169,8 @@ namespace FenleVik
         {
             TableName = tablename;
             Fields = fields;
-            // Each call appends another sort to Order, so calling this twice sorts by both columns
-            // in turn; ValueMember is then taken from the column passed as fieldorder.
+            // Each call sorts only by the column passed as fieldorder, which also becomes ValueMember.
+            Order.Clear();
             Order.Add(new PVDBSort(fieldorder, true));
             RequeryfromSQL();
             // ValueMember and DisplayMember are set only after a table has arrived, because those
@@ -199,9 +199,11 @@ namespace FenleVik
             this.DataSource = null;
             this.Items.Clear();
             dtciselnik = PVStatic.SqlConnector.GetTablebySQLCommand(tableName,scommand);
-            // If the connector returns null, this line throws; only PopulatefromSQL checks
-            // dtciselnik for null, and it does so after this call.
-            this.DataSource = dtciselnik.DefaultView;
+            // When the connector returns null, the combo box stays empty and unbound.
+            if (dtciselnik != null)
+            {
+                this.DataSource = dtciselnik.DefaultView;
+            }
             
         }
 

@@ -45,6 +45,7 @@ public class BulkTests
         });
         Host.Explorer.CurrentFolder = Host.Slozka("Doručená pošta");
         Assert.Equal(new object[] { "EMAIL", "EMAIL" }, Host.Sql("select ccis_udalostitypid from cis_udalosti where czkratka = 'NOVAK'").Select(r => r[0]));
+        Assert.Equal(new object[] { "adresa", "kontakt" }, Host.Sql("select calias from cis_udalosti where ialiaskey = 1 order by calias").Select(r => r[0]));
         Assert.Equal(new object[] { (long)casti, (long)casti }, Host.Sql("select count(*) from agendadoc.attachment group by ialiaskey").Select(r => r[0]));
         Assert.Equal(new[] { "Druhý", "První" }, zaloha.Items.Cast<MailItem>().Select(m => m.Subject).OrderBy(s => s));
         Assert.Equal(new[] { "Cizí", "Odeslaný" }, slozka.Items.Cast<MailItem>().Select(m => m.Subject).OrderBy(s => s));

@@ -52,7 +52,7 @@ public class WhoisTests
         Assert.Equal(new[] { "Vyberte kontakt v záložce Příjemce, kterému byla poslána pošta." }, Host.Zpravy(() => Assert.False(whois.CanSave())));
         list.SetSelected(0, true);
         list.SetSelected(1, true);
-        Assert.Equal(new[] { "Vyberte pouze jeden kontakt!", "Demo" }, Host.Zpravy(() => Assert.False(whois.CanSave())).Select(z => z.Split(' ')[0] == "Demo" ? "Demo" : z));
+        Assert.Equal(new[] { "Vyberte pouze jeden kontakt!" }, Host.Zpravy(() => Assert.False(whois.CanSave())));
         list.SetSelected(0, false);
         whois.Zkratka = "";
         Assert.Equal(new[] { "Vyberte firmu v záložce Příjemce, které byla poslána pošta." }, Host.Zpravy(() => Assert.False(whois.CanSave())));
@@ -63,7 +63,7 @@ public class WhoisTests
     [Fact]
     public void FilterForMailsSkipsEmptyPiecesAndEscapesQuotesAndBrackets()
     {
-        Assert.Equal("", WhoisChoice.CreateFilterforMails("cmail", ""));
+        Assert.Equal("(1=0)", WhoisChoice.CreateFilterforMails("cmail", ""));
         Assert.Equal("(cmail like '%a@x%'  ESCAPE char(2) or cmail like '%o''n\u0002[1\u0002]@y%'  ESCAPE char(2))",
             WhoisChoice.CreateFilterforMails("cmail", "a@x;;o'n[1]@y;"));
     }

@@ -35,6 +35,7 @@ namespace GalbeNia
                 if (formmail != null && !formmail.IsDisposed)
                 {
                     formmail.ShowDialog();
+                    formmail.Dispose();
                
                 }
             }
@@ -53,6 +54,7 @@ namespace GalbeNia
                 if (formmail != null && !formmail.IsDisposed)
                 {
                     formmail.ShowDialog();
+                    formmail.Dispose();
                
                 }
             }
@@ -68,6 +70,7 @@ namespace GalbeNia
                 if (formmail != null && !formmail.IsDisposed)
                 {
                     formmail.ShowDialog();
+                    formmail.Dispose();
                
                 }
             }

@@ -286,7 +286,7 @@ select iadresakey as ialiaskey,'adresa' as calias,'F' as ctyp,adresa.cemailupom,
                   dr["ckontaktid"] = ztab.Rows[0]["cKontaktid"];
                   dr["codkaz"] = ztab.Rows[0]["cZkratka"];
                   dr["ialiaskey"] = ztab.Rows[0]["iAliasKey"];
-                  dr["calias"] = "adresa";
+                  dr["calias"] = ztab.Rows[0]["calias"];
                   dr["ccis_udalostiTypID"] = evneliaComboBoxTypUdalosti.Value;               
                       if (SaveOneUdalost(mail, dr))
                       {

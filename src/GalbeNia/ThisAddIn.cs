@@ -47,6 +47,7 @@ namespace GalbeNia
             if (!form.IsDisposed)
             {
                 form.ShowDialog();
+                form.Dispose();
             }
         }
 

@@ -232,9 +232,9 @@ namespace GalbeNia
         /// <returns></returns>
         public static string CreateFilterforMails(string field, string cmails)
         {
-            // Empty input yields an empty filter. Empty pieces between separators are skipped, so
-            // "a;;b;" produces only two conditions.
-            if (cmails == "") return "";
+            // Input without any address yields a condition that matches nothing. Empty pieces
+            // between separators are skipped, so "a;;b;" produces only two conditions.
+            if (cmails == "") return "(1=0)";
             System.Text.StringBuilder cret = new StringBuilder(1000);
 
             foreach (string m in cmails.Split(';'))
@@ -255,7 +255,7 @@ namespace GalbeNia
             }
 
             // The parentheses keep the OR chain grouped as a single WHERE condition.
-            return "(" + cret.ToString() + ")";
+            return cret.Length == 0 ? "(1=0)" : "(" + cret.ToString() + ")";
         }
         private void Whoisbymail(string cmails)
         {
@@ -473,6 +473,7 @@ select 'F' as ctyp,adresa.cemailupom,
             if (listBoxWhois.SelectedItems.Count > 1)
             {
                 MessageBox.Show("Vyberte pouze jeden kontakt!", Globals.ThisAddIn.Kelconnector.NazevAplikace, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
 
             if (listBoxWhois.SelectedItems.Count == 1)

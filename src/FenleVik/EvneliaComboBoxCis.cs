@@ -223,10 +223,8 @@ namespace FenleVik
             {
                 string sfield=PVDBToolsforData.GetField(this.ControlSource);
                 string salias = PVDBToolsforData.GetAlias(this.ControlSource);
-                Control cmenu = this.Parent;
                 DataTable ctablerslt = null;
-                EvneliaForm kelform;
-                kelform = EvneliaPomocne.FindForm(this);
+                EvneliaForm kelform = EvneliaPomocne.FindForm(this);
                 if (kelform != null)
                 {
                     ctablerslt = kelform.DataSetForm.Tables[salias];

@@ -49,10 +49,8 @@ namespace FenleVik
             {
                 string sfield = PVDBToolsforData.GetField(this.ControlSource);
                 string salias = PVDBToolsforData.GetAlias(this.ControlSource);
-                Control cmenu = this.Parent;
                 DataTable ctablerslt = null;
-                EvneliaForm kelform;
-                kelform = EvneliaPomocne.FindForm(this);
+                EvneliaForm kelform = EvneliaPomocne.FindForm(this);
                 // Unlike the combo box, this does not check whether the aliased table exists, so a
                 // Binding is built even when the lookup gives null.
                 if (kelform != null)

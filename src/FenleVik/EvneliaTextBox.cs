@@ -53,10 +53,8 @@ namespace FenleVik
             {
                 string sfield = PVDBToolsforData.GetField(this.ControlSource);
                 string salias = PVDBToolsforData.GetAlias(this.ControlSource);
-                Control cmenu = this.Parent;
                 DataTable ctablerslt = null;
-                EvneliaForm kelform;
-                kelform = EvneliaPomocne.FindForm(this);
+                EvneliaForm kelform = EvneliaPomocne.FindForm(this);
                 // Nothing is bound when the control is not on a EvneliaForm. The table found by
                 // the alias is not checked for null before the Binding is created.
                 if (kelform != null)

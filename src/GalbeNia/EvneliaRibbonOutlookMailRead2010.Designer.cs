@@ -87,8 +87,7 @@ namespace GalbeNia
                 return;
             }
 
-            System.Data.DataTable dt;
-            dt = FenleVik.PVStatic.SqlConnector.GetTablebySQLCommand("firmy", "select cnazev,cdatabase from " + Globals.ThisAddIn.Kelconnector.SqldatabaseKelsys + "..firmy where lsystem=0 and laktivni=1 order by cnazev");
+            System.Data.DataTable dt = FenleVik.PVStatic.SqlConnector.GetTablebySQLCommand("firmy", "select cnazev,cdatabase from " + Globals.ThisAddIn.Kelconnector.SqldatabaseKelsys + "..firmy where lsystem=0 and laktivni=1 order by cnazev");
             if (dt == null || dt.Rows.Count == 0)
                 return;
             dropDownAgenda.Items.Clear();

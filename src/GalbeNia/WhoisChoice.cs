@@ -105,8 +105,7 @@ namespace GalbeNia
                             // Used only when the Exchange user has no primary SMTP address.
                             // Replace is case-sensitive, so only these exact upper-case segments
                             // are removed.
-                            string mystr = exu.Name.Replace("/OU=FIRST ADMINISTRATIVE GROUP", "").Replace("/CN=RECIPIENTS", "");
-                            return mystr;
+                            return exu.Name.Replace("/OU=FIRST ADMINISTRATIVE GROUP", "").Replace("/CN=RECIPIENTS", "");
                         }
                         else return exu.PrimarySmtpAddress;
 
@@ -219,8 +218,7 @@ namespace GalbeNia
             }
             else
             {
-                string mail = WhoisChoice.TranslateSenderEmailtoSMTP(omail);
-                Whoisbymail(mail);
+                Whoisbymail(TranslateSenderEmailtoSMTP(omail));
             }
         }
 

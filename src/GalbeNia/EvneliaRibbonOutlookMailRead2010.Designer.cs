@@ -32,7 +32,7 @@ namespace GalbeNia
                 FormSaveMailSpravaDokumentu formmail = new FormSaveMailSpravaDokumentu(mailitem);
                 
              
-                if (formmail != null && !formmail.IsDisposed)
+                if (!formmail.IsDisposed)
                 {
                     formmail.ShowDialog();
                     formmail.Dispose();
@@ -51,7 +51,7 @@ namespace GalbeNia
              
                    FormSaveMailPosta formmail = new FormSaveMailPosta(mailitem);
                     
-                if (formmail != null && !formmail.IsDisposed)
+                if (!formmail.IsDisposed)
                 {
                     formmail.ShowDialog();
                     formmail.Dispose();
@@ -67,7 +67,7 @@ namespace GalbeNia
             if (mailitem != null)
             {
                 FormSaveUdalost formmail = new FormSaveUdalost(mailitem);
-                if (formmail != null && !formmail.IsDisposed)
+                if (!formmail.IsDisposed)
                 {
                     formmail.ShowDialog();
                     formmail.Dispose();

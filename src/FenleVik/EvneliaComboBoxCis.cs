@@ -146,7 +146,7 @@ namespace FenleVik
                 tableName = value;
             }
         }
-        #region Conctructor
+        #region Constructor
         /// <summary>
         /// The designer sets DropDownStyle to DropDownList, so the user can only choose from the
         /// loaded rows and cannot type a free value.

@@ -243,7 +243,7 @@ select iadresakey as ialiaskey,'adresa' as calias,'F' as ctyp,adresa.cemailupom,
         where " + WhoisChoice.CreateFilterforMails("adresa.cemailupom", filtr) + @"   
  
         ";
-                DataTable ztab = PVStatic.SqlConnector.GetTablebySQLCommand("xxxmaily", query);
+                DataTable ztab = PVStatic.SqlConnector.GetTablebySQLCommand("maily", query);
                 bool isOne = true;
                 if (ztab.Rows.Count == 0)
                 {
@@ -312,7 +312,7 @@ select iadresakey as ialiaskey,'adresa' as calias,'F' as ctyp,adresa.cemailupom,
             if (string.IsNullOrEmpty(this.dr["cnazevudid"].ToString()))
             { return false; }
             if (this.dr["ccis_udalostiTypID"] == System.DBNull.Value) { return false; }
-            int stop = 0;
+            int pocet = 0;
             int masterIcis_udalostikey = PVStatic.SqlConnector.GetKeyForTableName("cis_udalosti");             
             this.dr["icis_udalostikey"] = masterIcis_udalostikey;
             this.dr["tdokdy"] = this.dr["tkdy"];
@@ -326,21 +326,21 @@ select iadresakey as ialiaskey,'adresa' as calias,'F' as ctyp,adresa.cemailupom,
                     string path = lstring[i];
                     if (File.Exists(path))
                     {
-                        int klice = 0;
+                        int klic = 0;
                         if (PVStatic.SqlConnector.AddNewAttachmenttoSql(masterIcis_udalostikey, "cis_udalosti",
-                        path, PVStatic.SqlConnector.UzivatelID, "attachment", Globals.ThisAddIn.Kelconnector.SqldatabaseDoc, "gattachment", ref klice))
+                        path, PVStatic.SqlConnector.UzivatelID, "attachment", Globals.ThisAddIn.Kelconnector.SqldatabaseDoc, "gattachment", ref klic))
                         {
-                            if (klice > 0)
+                            if (klic > 0)
                             {
-                                evneliaWhatSavefromMail.SaveToAttachMN(klice);
+                                evneliaWhatSavefromMail.SaveToAttachMN(klic);
                             }
-                            stop++;
+                            pocet++;
                         }
                     }
                 }
                 sbinfo.AppendLine(@"Události" + Environment.NewLine +
                          @"Zpráva uložena pod označením " + this.dr["cnazevudid"] + Environment.NewLine +
-                                 @"Uloženo " + stop.ToString() + @" příloh.");
+                                 @"Uloženo " + pocet.ToString() + @" příloh.");
                 evneliaWhatSavefromMail.EraseFile(lstring);                
             }
             else               
